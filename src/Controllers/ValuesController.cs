@@ -105,5 +105,11 @@ namespace KendoCascade.Controllers
         public void Delete(int id)
         {
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
